@@ -1358,6 +1358,7 @@ namespace PictureMemoSystem001
                 {
                     Color srcDot = bmp.GetPixel(i, j);
                     if (b_ignore && ignoreColor == srcDot) { continue; }
+                    if (x1 + i < 0 || y1 + j < 0 || x1 + i >= laster.Width || y1 + j >= laster.Height) { continue; }
                     Color destDot = Color.FromArgb((int)Math.Floor(srcDot.A * opacity), srcDot.R, srcDot.G, srcDot.B);
                     layer.SetDot(x1 + i, y1 + j, destDot);
                 }
