@@ -135,6 +135,7 @@ namespace PictureMemoSystem001
             trackBarPensize.Value = 3;
             int index = 4;
             setPictureBox3bmp(Color.FromArgb(trackBarAlpha.Value, colorsWithoutAlpha[index].R, colorsWithoutAlpha[index].G, colorsWithoutAlpha[index].B));
+            drawColor = penColor;
 
             pictureBox1.Size = InitialSize;
             pictureBox1.Image = laster;

@@ -85,5 +85,19 @@ namespace PictureMemoSystem.Tests
                 Assert.Equal(Blue, pms.Laster.GetPixel(10, 20));
             }
         }
+
+        [Fact]
+        public void DrawAfterEraseTakesBackTheDrawColour()
+        {
+            using (Pms pms = new Pms("a.png"))
+            {
+                pms.OpenFolder("No");
+                pms.Select("a.png");
+                pms.Get<RadioButton>("radioButtonErase").Checked = true;
+                pms.Get<RadioButton>("radioButtonDraw").Checked = true;
+                pms.Stroke(new Point(5, 10), new Point(30, 10));
+                Assert.Equal(Blue, pms.Layer(2).getDot(15, 10));
+            }
+        }
     }
 }
