@@ -98,6 +98,7 @@ namespace PictureMemoSystem001
             this.labelOpacity.Location = new System.Drawing.Point(366, 9);
             this.labelOpacity.Name = "labelOpacity";
             this.labelOpacity.TabIndex = 5;
+            this.labelOpacity.Text = "100";
             // 
             // pictureBox1
             // 

@@ -19,7 +19,6 @@ namespace PictureMemoSystem001
         public FormCaptureAndPaste()
         {
             InitializeComponent();
-            trackBarOpacity_ValueChanged(this, EventArgs.Empty);
         }
 
         private void buttonCapture_Click(object sender, EventArgs e)
