@@ -345,7 +345,7 @@ namespace PictureMemoSystem001
                 string extension = Path.GetExtension(s);
                 for (int i = 0; i < Extensions.Length; i++)
                 {
-                    if (extension == Extensions[i])
+                    if (extension.ToLower() == Extensions[i])
                     {
                         pictureFilePaths.Add(s);
                     }

@@ -41,7 +41,7 @@ namespace PictureMemoSystem001
             List<string> found = new List<string>();
             foreach (string s in Directory.GetFiles(rootFolder))
             {
-                if (Array.IndexOf(extensions, Path.GetExtension(s)) >= 0 && File.GetLastWriteTime(s) >= limit)
+                if (Array.IndexOf(extensions, Path.GetExtension(s).ToLower()) >= 0 && File.GetLastWriteTime(s) >= limit)
                 {
                     found.Add(s);
                 }

@@ -31,11 +31,11 @@ namespace PictureMemoSystem.Tests
         [Fact]
         public void OpenFolderAnsweredNoOrdersByName()
         {
-            using (Pms pms = new Pms("b.png", "a.png"))
+            using (Pms pms = new Pms("b.png", "a.png", "C.PNG"))
             {
                 pms.OpenFolder("No");
-                Assert.Equal(new[] { "a.png", "b.png" }, File.ReadAllLines(pms.Sub("order.utf8.txt")));
-                Assert.Equal(new[] { "a.png", "b.png" }, pms.ListItems);
+                Assert.Equal(new[] { "a.png", "b.png", "C.PNG" }, File.ReadAllLines(pms.Sub("order.utf8.txt")));
+                Assert.Equal(new[] { "a.png", "b.png", "C.PNG" }, pms.ListItems);
             }
         }
 

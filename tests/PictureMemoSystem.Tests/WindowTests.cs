@@ -84,7 +84,7 @@ namespace PictureMemoSystem.Tests
         [Fact]
         public void FindDaysAgoListsOnlyRecentPictures()
         {
-            using (Pms pms = new Pms("a.png", "b.png", "c.png"))
+            using (Pms pms = new Pms("a.png", "b.png", "C.PNG"))
             {
                 Assert.Equal(new[] { "error" }, Dialogs.Answer(() => pms.Click("buttonFindDaysAgo"), Dialogs.Press("OK")));
                 pms.OpenFolder("No");
@@ -94,12 +94,12 @@ namespace PictureMemoSystem.Tests
 
                 Pms.Find<TextBox>(search, "textBoxDays").Text = "x";
                 Assert.Equal(new[] { "error" }, Dialogs.Answer(() => Pms.Find<Button>(search, "buttonFind").PerformClick(), Dialogs.Press("OK")));
-                Assert.Equal(new[] { "a.png", "b.png", "c.png" }, pms.ListItems);
+                Assert.Equal(new[] { "a.png", "b.png", "C.PNG" }, pms.ListItems);
 
                 Pms.Find<TextBox>(search, "textBoxDays").Text = "3";
                 Pms.Find<Button>(search, "buttonFind").PerformClick();
-                Assert.Equal(new[] { "a.png", "c.png" }, pms.ListItems);
-                pms.Select("c.png");
+                Assert.Equal(new[] { "a.png", "C.PNG" }, pms.ListItems);
+                pms.Select("C.PNG");
                 Assert.Equal(Pms.PictureColors[2].ToArgb(), ((Bitmap)pms.Get<PictureBox>("pictureBox1").BackgroundImage).GetPixel(1, 1).ToArgb());
             }
         }
