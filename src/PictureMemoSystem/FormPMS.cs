@@ -1028,6 +1028,7 @@ namespace PictureMemoSystem001
             cmyk[0] = (1.0 - r / 255.0 - min) / (1.0 - min);
             cmyk[1] = (1.0 - g / 255.0 - min) / (1.0 - min);
             cmyk[2] = (1.0 - b / 255.0 - min) / (1.0 - min);
+            if (min == 1.0) { cmyk[0] = 0.0; cmyk[1] = 0.0; cmyk[2] = 0.0; }
             cmyk[3] = min;
             return cmyk;
         }

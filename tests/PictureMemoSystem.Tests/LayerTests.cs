@@ -82,6 +82,9 @@ namespace PictureMemoSystem.Tests
                 Assert.Equal(255, mixed.R);
                 Assert.InRange(mixed.G, 120, 135);
                 Assert.Equal(mixed.G, mixed.B);
+
+                Color onBlack = (Color)pms.Call("getMixedArgbFrom2Argb", Color.FromArgb(255, 0, 0, 0), halfRed);
+                Assert.InRange(onBlack.R, 120, 135);
             }
         }
     }
