@@ -1335,8 +1335,8 @@ namespace PictureMemoSystem001
 
             Point sp = pictureBox1.PointToScreen(new Point(0,0));
 
-            int x1 = pointToScreen.X - sp.X;
-            int y1 = pointToScreen.Y - sp.Y;
+            int x1 = (int)Math.Floor((pointToScreen.X - sp.X) / d_zoom);
+            int y1 = (int)Math.Floor((pointToScreen.Y - sp.Y) / d_zoom);
 
             LayerC layer = layer2;
 

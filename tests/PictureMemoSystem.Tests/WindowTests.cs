@@ -136,6 +136,11 @@ namespace PictureMemoSystem.Tests
                 Assert.Equal(Pms.Transparent, pms.Layer(2).getDot(10, 10));
                 Assert.Equal(Pms.Transparent, pms.Layer(2).getDot(39, 20));
                 Assert.True(pms.Get<Button>("buttonSaveLayer2").Enabled);
+
+                pms.Get<RadioButton>("radioButtonZoom200").Checked = true;
+                fcap.Location = pms.Get<PictureBox>("pictureBox1").PointToScreen(Point.Empty) - (Size)offset + new Size(0, 20);
+                Pms.Find<Button>(fcap, "buttonPaste").PerformClick();
+                Assert.Equal(Color.FromArgb(255, 255, 0, 0), pms.Layer(2).getDot(20, 20));
             }
         }
     }
