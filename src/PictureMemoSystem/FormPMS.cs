@@ -1648,7 +1648,7 @@ namespace PictureMemoSystem001
                 rtb.Text = sr.ReadToEnd();
             }
 
-            string newContent = rtb.Text.Replace(listBox1.SelectedItem.ToString(), listBox1.SelectedItem.ToString() + Environment.NewLine + newFileName);
+            string newContent = string.Join(Environment.NewLine, rtb.Lines.Select(line => line == listBox1.SelectedItem.ToString() ? line + Environment.NewLine + newFileName : line));
             using (StreamWriter sw = new StreamWriter(orderfilePath, false, USE_ENCODING))
             {
                 sw.Write(newContent);

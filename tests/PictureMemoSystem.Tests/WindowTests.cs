@@ -33,14 +33,14 @@ namespace PictureMemoSystem.Tests
         [Fact]
         public void CopyLayer1InsertsTheCopyRightAfterTheSelectedPicture()
         {
-            using (Pms pms = new Pms("a.png", "b.png"))
+            using (Pms pms = new Pms("a.png", "ba.png"))
             {
                 pms.OpenFolder("No");
                 pms.Select("a.png");
                 Dialogs.Answer(() => pms.Click("copyLayer1AfterSelectedItemToolStripMenuItem"), Dialogs.Type("a copy"));
 
                 Assert.True(File.Exists(Path.Combine(pms.Folder, "a copy.png")));
-                string[] order = { "a.png", "a copy.png", "b.png" };
+                string[] order = { "a.png", "a copy.png", "ba.png" };
                 Assert.Equal(order, File.ReadAllLines(pms.Sub("order.utf8.txt")));
                 Assert.Equal(order, pms.ListItems);
                 Assert.Equal("a.png", pms.Get<ListBox>("listBox1").SelectedItem);
