@@ -41,7 +41,7 @@ namespace PictureMemoSystem001
             this.getThumbnailsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.captureAndPasteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.textboxTextObserverToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.fongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.fontToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.textBoxFontToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.listBoxFontToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.copyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -104,7 +104,7 @@ namespace PictureMemoSystem001
             this.fileToolStripMenuItem,
             this.modeToolStripMenuItem,
             this.etcToolStripMenuItem,
-            this.fongToolStripMenuItem,
+            this.fontToolStripMenuItem,
             this.copyToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -202,14 +202,14 @@ namespace PictureMemoSystem001
             this.textboxTextObserverToolStripMenuItem.Text = "textboxTextObserver ...";
             this.textboxTextObserverToolStripMenuItem.Click += new System.EventHandler(this.textboxTextObserverToolStripMenuItem_Click);
             // 
-            // fongToolStripMenuItem
+            // fontToolStripMenuItem
             // 
-            this.fongToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fontToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.textBoxFontToolStripMenuItem,
             this.listBoxFontToolStripMenuItem});
-            this.fongToolStripMenuItem.Name = "fongToolStripMenuItem";
-            this.fongToolStripMenuItem.Size = new System.Drawing.Size(40, 20);
-            this.fongToolStripMenuItem.Text = "Font";
+            this.fontToolStripMenuItem.Name = "fontToolStripMenuItem";
+            this.fontToolStripMenuItem.Size = new System.Drawing.Size(40, 20);
+            this.fontToolStripMenuItem.Text = "Font";
             // 
             // textBoxFontToolStripMenuItem
             // 
@@ -758,7 +758,7 @@ namespace PictureMemoSystem001
         private System.Windows.Forms.ToolStripMenuItem getThumbnailsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem goToNormalModeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem captureAndPasteToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem fongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem fontToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem textBoxFontToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem listBoxFontToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;

@@ -90,9 +90,9 @@ namespace PictureMemoSystem001
 
         private bool b_filecopying;
 
-        Cursor n8c;
-        Cursor n16c;
-        Cursor n32c;
+        Cursor n8Cursor;
+        Cursor n16Cursor;
+        Cursor n32Cursor;
 
         public FormPMS()
         {
@@ -146,7 +146,7 @@ namespace PictureMemoSystem001
             B_L3C = false;
             B_TC = false;
 
-            FormPmsSub();
+            loadResourceFiles();
 
             layer1 = new LayerC(InitialSize, transparent);
             layer2 = new LayerC(InitialSize, transparent);
@@ -159,7 +159,7 @@ namespace PictureMemoSystem001
             goToLightModeToolStripMenuItem_Click(new object(), new EventArgs());
         }
 
-        private void FormPmsSub()
+        private void loadResourceFiles()
         {
             Bitmap bmp = null;
 
@@ -228,9 +228,9 @@ namespace PictureMemoSystem001
 
             try { historyLoadAndSet(); } catch (Exception ex) { MessageBox.Show(ex.ToString()); }
 
-            try { n8c = new Cursor("n8.cur"); } catch (Exception) { n8c = Cursors.Arrow; }
-            try { n16c = new Cursor("n16.cur"); } catch (Exception) { n16c = Cursors.Arrow; }
-            try { n32c = new Cursor("n32.cur"); } catch (Exception) { n32c = Cursors.Arrow; }
+            try { n8Cursor = new Cursor("n8.cur"); } catch (Exception) { n8Cursor = Cursors.Arrow; }
+            try { n16Cursor = new Cursor("n16.cur"); } catch (Exception) { n16Cursor = Cursors.Arrow; }
+            try { n32Cursor = new Cursor("n32.cur"); } catch (Exception) { n32Cursor = Cursors.Arrow; }
         }
         #region File
         private void openFolderToolStripMenuItem_Click(object sender, EventArgs e)
@@ -459,7 +459,7 @@ namespace PictureMemoSystem001
             if (radioButtonZoom50.Checked)
             {
                 d_zoom = 0.5;
-                radioButtonzoomCheckedChanged();
+                radioButtonZoomCheckedChanged();
             }
         }
 
@@ -468,7 +468,7 @@ namespace PictureMemoSystem001
             if (radioButtonZoom75.Checked)
             {
                 d_zoom = 0.75;
-                radioButtonzoomCheckedChanged();
+                radioButtonZoomCheckedChanged();
             }
 
         }
@@ -478,7 +478,7 @@ namespace PictureMemoSystem001
             if (radioButtonZoom100.Checked)
             {
                 d_zoom = 1.0;
-                radioButtonzoomCheckedChanged();
+                radioButtonZoomCheckedChanged();
             }
         }
 
@@ -487,7 +487,7 @@ namespace PictureMemoSystem001
             if (radioButtonZoom150.Checked)
             {
                 d_zoom = 1.5;
-                radioButtonzoomCheckedChanged();
+                radioButtonZoomCheckedChanged();
             }
         }
         private void radioButtonZoom200_CheckedChanged(object sender, EventArgs e)
@@ -495,10 +495,10 @@ namespace PictureMemoSystem001
             if (radioButtonZoom200.Checked)
             {
                 d_zoom = 2.0;
-                radioButtonzoomCheckedChanged();
+                radioButtonZoomCheckedChanged();
             }
         }
-        private void radioButtonzoomCheckedChanged()
+        private void radioButtonZoomCheckedChanged()
         {
             trackBarZoom.Value = (int)(d_zoom * 100);
             zoomApplyPictureboxSize();
@@ -597,12 +597,12 @@ namespace PictureMemoSystem001
         private void trackBarAlpha_ValueChanged(object sender, EventArgs e)
         {
             labelAlpha.Text = trackBarAlpha.Value.ToString();
-            int w8 = pictureBox2bmp.Width / 9;
+            int colorWidth = pictureBox2bmp.Width / 9;
             for (int i = 0; i < pictureBox2bmp.Width; i++)
             {
                 for (int j = 0; j < pictureBox2bmp.Height; j++)
                 {
-                        int index = i / w8;
+                        int index = i / colorWidth;
                         switch (index)
                         {
                             case 0:
@@ -799,7 +799,7 @@ namespace PictureMemoSystem001
                 laster = new Bitmap(w, h);
                 pictureBox1.Image = laster;
 
-                radioButtonzoomCheckedChanged();
+                radioButtonZoomCheckedChanged();
 
 
                 Rectangle rect = new Rectangle(0, 0, laster.Width, laster.Height);
@@ -938,8 +938,8 @@ namespace PictureMemoSystem001
             {
                 for (int y = y1; y < y2; y++)
                 {
-                    Color ccc = getMixedArgbFromLayerDots(layer123set, x, y);
-                    laster.SetPixel(x, y, ccc);
+                    Color mixed = getMixedArgbFromLayerDots(layer123set, x, y);
+                    laster.SetPixel(x, y, mixed);
                 }
             }
         }
@@ -1034,23 +1034,23 @@ namespace PictureMemoSystem001
         }
         private double[] MixCMYKwithAlpha(int alpha1, double[] cmyk1, int alpha2, double[] cmyk2)
         {
-            double[] retCMYk = new double[4];
+            double[] retCMYK = new double[4];
             for (int i = 0; i < 4; i++)
             {
                 int max_alpha = 255;
-                retCMYk[i] = cmyk1[i] * (max_alpha - alpha2) / max_alpha + cmyk2[i] * alpha2 / max_alpha;
-                if (retCMYk[i] > 1.0) { retCMYk[i] = 1.0; }
-                if (retCMYk[i] < 0.0) { retCMYk[i] = 0.0; }
+                retCMYK[i] = cmyk1[i] * (max_alpha - alpha2) / max_alpha + cmyk2[i] * alpha2 / max_alpha;
+                if (retCMYK[i] > 1.0) { retCMYK[i] = 1.0; }
+                if (retCMYK[i] < 0.0) { retCMYK[i] = 0.0; }
             }
             if (alpha2 == 255)
             {
-                retCMYk[0] = cmyk2[0];
-                retCMYk[1] = cmyk2[1];
-                retCMYk[2] = cmyk2[2];
-                retCMYk[3] = cmyk2[3];
+                retCMYK[0] = cmyk2[0];
+                retCMYK[1] = cmyk2[1];
+                retCMYK[2] = cmyk2[2];
+                retCMYK[3] = cmyk2[3];
 
             }
-            return retCMYk;
+            return retCMYK;
         }
         private double[] MixCMYK(double[] cmyk1, double[] cmyk2)
         {
@@ -1169,20 +1169,20 @@ namespace PictureMemoSystem001
             thumPic.BackColor = pictureBox1.BackColor ;
             thumForm.Text = "this picturebox's backcolor = " + thumPic.BackColor.ToString();
             Bitmap thumBit = new Bitmap(thumPicWidth, thumPicHeight);
-            Button thumFromGetButton = new Button();
+            Button thumFormGetButton = new Button();
             Label thumFormLabel_step = new Label();
             thumFormLabel_step.Text = stepInt.ToString();
             thumFormLabel_step.Name = "label_step";
-            thumForm.Controls.Add(thumPic); thumForm.Controls.Add(thumFromGetButton); thumForm.Controls.Add(thumFormLabel_step);
+            thumForm.Controls.Add(thumPic); thumForm.Controls.Add(thumFormGetButton); thumForm.Controls.Add(thumFormLabel_step);
             thumPic.Image = thumBit;
             thumPic.Size = new Size(thumPicWidth, thumPicHeight);
             thumForm.Size = new Size(thumPicWidth + 50, thumPicHeight + 100);
-            thumFromGetButton.Location = new Point(20, 20 + thumPicHeight);
-            thumFromGetButton.Text = "get";
-            thumFromGetButton.Click +=new EventHandler(thumForm_getButton_Click);
+            thumFormGetButton.Location = new Point(20, 20 + thumPicHeight);
+            thumFormGetButton.Text = "get";
+            thumFormGetButton.Click +=new EventHandler(thumForm_getButton_Click);
 
-            setThumnails(thumBit, stepInt);
-            thumFromGetButton.Enabled = false;
+            setThumbnails(thumBit, stepInt);
+            thumFormGetButton.Enabled = false;
             thumForm.Show();
             thumPic.Invalidate();
             thumPic.Update();
@@ -1200,12 +1200,12 @@ namespace PictureMemoSystem001
             Label thumFormLabel_step = (Label)(cs[0]);
             int stepInt = int.Parse(thumFormLabel_step.Text);
 
-            setThumnails((Bitmap)(thumPic.Image), stepInt);
+            setThumbnails((Bitmap)(thumPic.Image), stepInt);
             thumPic.Invalidate();
             thumPic.Update();
         }
 
-        private void setThumnails(Bitmap thumBit, int step)
+        private void setThumbnails(Bitmap thumBit, int step)
         {
             Color c0 = Color.FromArgb(255, 0, 0, 0);
             Color c1 = Color.FromArgb(255, 255, 255, 255);
@@ -1213,29 +1213,29 @@ namespace PictureMemoSystem001
             int wx = laster.Width / step, hy = laster.Height / step;
                 startx = 0; starty = 0;
                 var layerx = 0; var layery = 0;
-                setthumBit(startx, starty, wx, hy, layerx, layery, step, layer1, thumBit, c0, 0);
+                setThumBit(startx, starty, wx, hy, layerx, layery, step, layer1, thumBit, c0, 0);
 
                 startx = wx; starty = 0;
-                setthumBit(startx, starty, wx, hy, layerx, layery, step, layer1, thumBit, c1, 1);
+                setThumBit(startx, starty, wx, hy, layerx, layery, step, layer1, thumBit, c1, 1);
                 startx = wx*2; starty = 0;
-                setthumBit(startx, starty, wx, hy, layerx, layery, step, layer1, thumBit, c1, -1);
+                setThumBit(startx, starty, wx, hy, layerx, layery, step, layer1, thumBit, c1, -1);
 
                 startx = 0; starty = hy; 
-                setthumBit(startx, starty, wx, hy, layerx, layery, step, layer2, thumBit, c0, 0);
+                setThumBit(startx, starty, wx, hy, layerx, layery, step, layer2, thumBit, c0, 0);
                 startx = wx; starty = hy;
-                setthumBit(startx, starty, wx, hy, layerx, layery, step, layer2, thumBit, c1, 1);
+                setThumBit(startx, starty, wx, hy, layerx, layery, step, layer2, thumBit, c1, 1);
                 startx = wx * 2; starty = hy;
-                setthumBit(startx, starty, wx, hy, layerx, layery, step, layer2, thumBit, c1, -1);
+                setThumBit(startx, starty, wx, hy, layerx, layery, step, layer2, thumBit, c1, -1);
 
                 startx = 0; starty = hy*2; 
-                setthumBit(startx, starty, wx, hy, layerx, layery, step, layer3, thumBit, c0, 0);
+                setThumBit(startx, starty, wx, hy, layerx, layery, step, layer3, thumBit, c0, 0);
                 startx = wx; starty = hy*2;
-                setthumBit(startx, starty, wx, hy, layerx, layery, step, layer3, thumBit, c1, 1);
+                setThumBit(startx, starty, wx, hy, layerx, layery, step, layer3, thumBit, c1, 1);
                 startx = wx * 2; starty = hy*2;
-                setthumBit(startx, starty, wx, hy, layerx, layery, step, layer3, thumBit, c1, -1);
+                setThumBit(startx, starty, wx, hy, layerx, layery, step, layer3, thumBit, c1, -1);
 
         }
-        private void setthumBit(int startx, int starty, int wx, int hy, int layerx, int layery, int step, LayerC layer, Bitmap thumBit, Color color, int mode)
+        private void setThumBit(int startx, int starty, int wx, int hy, int layerx, int layery, int step, LayerC layer, Bitmap thumBit, Color color, int mode)
         {
             Color c0 = Color.FromArgb(255, 0, 0, 255);
             Color c1 = Color.FromArgb(255, 255, 255, 255);
@@ -1545,11 +1545,11 @@ namespace PictureMemoSystem001
             b_filecopying = true;
             try
             {
-                string newFileNameWithoutExtension = getNewFileName("_copyL1");
+                string newFileName = getNewFileName("_copyL1");
                 string oldFullpath = rootFolder + Path.DirectorySeparatorChar + listBox1.SelectedItem.ToString();
-                string newFullpath = rootFolder + Path.DirectorySeparatorChar + newFileNameWithoutExtension;
+                string newFullpath = rootFolder + Path.DirectorySeparatorChar + newFileName;
                 fileCopy(oldFullpath, newFullpath);
-                orderfileAndListboxUpdate(newFileNameWithoutExtension);
+                orderfileAndListboxUpdate(newFileName);
             }
             catch (Exception ex)
             {
@@ -1569,22 +1569,22 @@ namespace PictureMemoSystem001
             b_filecopying = true;
             try
             {
-                string newFileNameWoutEx = getNewFileName("_copyL123T");
-                string old = rootFolder + Path.DirectorySeparatorChar + listBox1.SelectedItem.ToString();
-                string nw = rootFolder + Path.DirectorySeparatorChar + newFileNameWoutEx;
-                fileCopy(old, nw);
+                string newFileName = getNewFileName("_copyL123T");
+                string oldFullpath = rootFolder + Path.DirectorySeparatorChar + listBox1.SelectedItem.ToString();
+                string newFullpath = rootFolder + Path.DirectorySeparatorChar + newFileName;
+                fileCopy(oldFullpath, newFullpath);
                 string subFolder = rootFolder + Path.DirectorySeparatorChar + SubFolder;
                 string oldFname = listBox1.SelectedItem.ToString();
                 string old2 = subFolder + Path.DirectorySeparatorChar + oldFname + Layer2Ex;
-                string new2 = subFolder + Path.DirectorySeparatorChar + newFileNameWoutEx + Layer2Ex;
+                string new2 = subFolder + Path.DirectorySeparatorChar + newFileName + Layer2Ex;
                 if (File.Exists(old2)) { fileCopy(old2, new2); }
                 string old3 = subFolder + Path.DirectorySeparatorChar + oldFname + Layer3Ex;
-                string new3 = subFolder + Path.DirectorySeparatorChar + newFileNameWoutEx + Layer3Ex;
+                string new3 = subFolder + Path.DirectorySeparatorChar + newFileName + Layer3Ex;
                 if (File.Exists(old3)) { fileCopy(old3, new3); }
                 string oldT = subFolder + Path.DirectorySeparatorChar+ oldFname + MemoTextEx;
-                string newT = subFolder + Path.DirectorySeparatorChar + newFileNameWoutEx + MemoTextEx;
+                string newT = subFolder + Path.DirectorySeparatorChar + newFileName + MemoTextEx;
                 if (File.Exists(oldT)) { fileCopy(oldT, newT); }
-                orderfileAndListboxUpdate(newFileNameWoutEx);
+                orderfileAndListboxUpdate(newFileName);
             }
             catch(Exception ex)
             {
@@ -1725,15 +1725,15 @@ namespace PictureMemoSystem001
                 double psize = (double)pensize * d_zoom;
                 if (1.0 <= psize && psize <= 8.0)
                 {
-                    pictureBox1.Cursor = n8c;
+                    pictureBox1.Cursor = n8Cursor;
                 }
                 else if (8.0 < psize && psize <= 16.0)
                 {
-                    pictureBox1.Cursor = n16c;
+                    pictureBox1.Cursor = n16Cursor;
                 }
                 else if (16.0 < psize && psize <= 32.0)
                 {
-                    pictureBox1.Cursor = n32c;
+                    pictureBox1.Cursor = n32Cursor;
                 }
                 else
                 {
@@ -1757,14 +1757,14 @@ namespace PictureMemoSystem001
             fs.Show();
         }
 
-        private void fs_FormSearchFindEvent(string[] fullPahts)
+        private void fs_FormSearchFindEvent(string[] fullPaths)
         {
             B_ACTIVE = false;
             listBox1.Items.Clear();
-            if (fullPahts.Length == 0) { return; }
-            for (int i = 0; i < fullPahts.Length; i++)
+            if (fullPaths.Length == 0) { return; }
+            for (int i = 0; i < fullPaths.Length; i++)
             {
-                listBox1.Items.Add(Path.GetFileName(fullPahts[i]));
+                listBox1.Items.Add(Path.GetFileName(fullPaths[i]));
             }
         }
 

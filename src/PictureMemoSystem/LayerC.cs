@@ -140,9 +140,9 @@ namespace PictureMemoSystem001
 			}
 
 
-			PointF[] S = getMagicPoints(startP, startP, endP, width);
+			PointF[] S = getPerpendicularPoints(startP, startP, endP, width);
 			PointF A = new PointF(endP.X, endP.Y);
-			PointF[] E = getMagicPoints(A, startP, endP, width);
+			PointF[] E = getPerpendicularPoints(A, startP, endP, width);
 
 			// Sと、Eを結ぶように四角を描く。幅はwidth。
 
@@ -153,13 +153,11 @@ namespace PictureMemoSystem001
 			int min_y = ((int)Math.Min(S[0].Y, Math.Min(S[1].Y, Math.Min(E[0].Y, E[1].Y)))) - width / 2;
 			int max_y = ((int)Math.Max(S[0].Y, Math.Max(S[1].Y, Math.Max(E[0].Y, E[1].Y)))) + width / 2;
 
-			int tmp;
-			for (tmp = min_x; tmp <= max_x; tmp++)
+			for (int x = min_x; x <= max_x; x++)
 			{
-				int tmp2;
-				for (tmp2 = min_y; tmp2 <= max_y; tmp2++)
+				for (int y = min_y; y <= max_y; y++)
 				{
-					setDotIsWrittenFalse(tmp, tmp2);
+					setDotIsWrittenFalse(x, y);
 				}
 			}
 
@@ -328,7 +326,7 @@ namespace PictureMemoSystem001
 		///(p.X,p.Y)とstartPを結んでいるlineと垂直に交わっているような線にある左上と右下の点  と、(p.X,p.Y)とendPを結んでいるlineと垂直に交わっているような線にある左上と右下の点
 		///を見つけたい。
 		///</summary>
-		private PointF[] getMagicPoints(PointF p, PointF startP, PointF endP, int width)
+		private PointF[] getPerpendicularPoints(PointF p, PointF startP, PointF endP, int width)
 		{
 			PointF[] points = new PointF[2];
 
@@ -457,16 +455,16 @@ namespace PictureMemoSystem001
 				// out
 				IsABSOLUTELY_INCLUDE = false;
 			}
-			else if (crosPs(vector_p1, vector_p2) >= 0 &&
-						crosPs(vector_p1, vector_s) >= 0 &&
-						crosPs(vector_s, vector_p2) >= 0) // sがp1とp2の間ならばおｋ
+			else if (crossProduct(vector_p1, vector_p2) >= 0 &&
+						crossProduct(vector_p1, vector_s) >= 0 &&
+						crossProduct(vector_s, vector_p2) >= 0) // sがp1とp2の間ならばおｋ
 			{
 				// in
 				IsABSOLUTELY_INCLUDE = true;
 			}
-			else if (crosPs(vector_p1, vector_p2) <= 0 &&
-						crosPs(vector_p1, vector_s) <= 0 &&
-						crosPs(vector_s, vector_p2) <= 0) // sがp1とp2の間ならばおｋ
+			else if (crossProduct(vector_p1, vector_p2) <= 0 &&
+						crossProduct(vector_p1, vector_s) <= 0 &&
+						crossProduct(vector_s, vector_p2) <= 0) // sがp1とp2の間ならばおｋ
 			{
 				// in
 				IsABSOLUTELY_INCLUDE = true;
@@ -477,7 +475,7 @@ namespace PictureMemoSystem001
 		///<summary>
 		///外積を求める
 		///</summary>
-		private float crosPs(PointF p1, PointF p2)
+		private float crossProduct(PointF p1, PointF p2)
 		{
 			return (p1.X) * (p2.Y) - (p2.X) * (p1.Y);
 		}
