@@ -888,7 +888,7 @@ namespace PictureMemoSystem001
             try
             {
                 Bitmap bmp = layer2.getBitmap();
-                bmp.Save(subFolder + Path.DirectorySeparatorChar + imageFileName + Layer2Ex, System.Drawing.Imaging.ImageFormat.MemoryBmp);
+                bmp.Save(subFolder + Path.DirectorySeparatorChar + imageFileName + Layer2Ex, System.Drawing.Imaging.ImageFormat.Png);
             }
             catch (Exception e2)
             {
@@ -904,7 +904,7 @@ namespace PictureMemoSystem001
             try
             {
                 Bitmap bmp = layer3.getBitmap();
-                bmp.Save(subFolder + Path.DirectorySeparatorChar + imageFileName + Layer3Ex, System.Drawing.Imaging.ImageFormat.MemoryBmp);
+                bmp.Save(subFolder + Path.DirectorySeparatorChar + imageFileName + Layer3Ex, System.Drawing.Imaging.ImageFormat.Png);
             }
             catch (Exception e2)
             {
@@ -1090,7 +1090,7 @@ namespace PictureMemoSystem001
                 //このときはまだファイルは作成されていない
                 //保存先のファイル名
                 Bitmap bitmap = new Bitmap(laster);
-                bitmap.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.MemoryBmp);
+                bitmap.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Png);
                 bitmap.Dispose();
 
             }
