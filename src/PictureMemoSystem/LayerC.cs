@@ -121,8 +121,7 @@ namespace PictureMemoSystem001
 		///</summary>
 		private Rectangle DrawLine_CIRCLE_FILL(Color c, Point startP, Point endP, int width, bool IsPENMODE_LINE)
 		{
-			Rectangle rect = DrawLine_UNFIX_RECTANGLE_FILL_AND_CIRCLE_FILL(c, startP, endP, width, IsPENMODE_LINE, DrawLinePenKind.CIRCLE_FILL);
-			return rect;
+			return DrawLine_UNFIX_RECTANGLE_FILL_AND_CIRCLE_FILL(c, startP, endP, width, IsPENMODE_LINE, DrawLinePenKind.CIRCLE_FILL);
 		}
 
 		///<summary>
@@ -132,11 +131,9 @@ namespace PictureMemoSystem001
 		{
 			double xDiff = endP.X - startP.X;
 			double yDiff = endP.Y - startP.Y;
-			double length = Math.Sqrt(xDiff * xDiff + yDiff * yDiff);
 			if (xDiff == 0 && yDiff == 0)
 			{
-				Rectangle voidRect = new Rectangle(0, 0, 0, 0);
-				return voidRect;
+				return new Rectangle(0, 0, 0, 0);
 			}
 
 
@@ -350,10 +347,10 @@ namespace PictureMemoSystem001
 			}
 			else
 			{
-				points[0].X = (float)(p.X + yDiff / length * (double)width / 2.0);
-				points[0].Y = (float)(p.Y - xDiff / length * (double)width / 2.0);
-				points[1].X = (float)(p.X - yDiff / length * (double)width / 2.0);
-				points[1].Y = (float)(p.Y + xDiff / length * (double)width / 2.0);
+				points[0].X = (float)(p.X + yDiff / length * width / 2.0);
+				points[0].Y = (float)(p.Y - xDiff / length * width / 2.0);
+				points[1].X = (float)(p.X - yDiff / length * width / 2.0);
+				points[1].Y = (float)(p.Y + xDiff / length * width / 2.0);
 			}
 
 			return points;
@@ -435,7 +432,6 @@ namespace PictureMemoSystem001
 			PointF vector_p1 = new PointF(p1.X - o.X, p1.Y - o.Y);
 			PointF vector_p2 = new PointF(p2.X - o.X, p2.Y - o.Y);
 
-			double vector_s_length = Math.Sqrt((double)vector_s.X * (double)vector_s.X + (double)vector_s.Y * (double)vector_s.Y);
 			double vector_p1_length = Math.Sqrt((double)vector_p1.X * (double)vector_p1.X + (double)vector_p1.Y * (double)vector_p1.Y);
 			double vector_p2_length = Math.Sqrt((double)vector_p2.X * (double)vector_p2.X + (double)vector_p2.Y * (double)vector_p2.Y);
 
