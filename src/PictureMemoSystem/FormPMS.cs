@@ -11,7 +11,7 @@ namespace PictureMemoSystem001
 {
     public partial class FormPMS : Form
     {
-        private System.Text.Encoding USE_ENCODING = Encoding.GetEncoding("utf-8");
+        private Encoding USE_ENCODING = Encoding.UTF8;
 
         private string[] Extensions = new String[] { ".bmp", ".png", ".jpg", ".jpeg" };
 
@@ -27,7 +27,7 @@ namespace PictureMemoSystem001
 
         private event TextboxTextChangedEventDelegate TextboxTextChangedEvent; 
 
-        private string rootFolder = "";
+        private string rootFolder = EmptyText;
         private double d_zoom;
         
         private bool b_showLayer1;
@@ -36,9 +36,9 @@ namespace PictureMemoSystem001
         private bool b_showText;
 
         private const int InitPensize = 3;
-        private int pensizeD = 3;
+        private int pensizeD = InitPensize;
         private int pensizeE = 8;
-        private int pensize = 3;
+        private int pensize = InitPensize;
 
         private bool B_L2C { get { return b_layer2Changed; } set { b_layer2Changed = value; buttonSaveLayer2.Enabled = value; } }
         private bool B_L3C { get { return b_layer3Changed; } set { b_layer3Changed = value; buttonSaveLayer3.Enabled = value; } }
@@ -107,7 +107,7 @@ namespace PictureMemoSystem001
             colorsWithoutAlpha[5] = Color.FromArgb(0, 255, 0, 255);
             colorsWithoutAlpha[6] = Color.FromArgb(0, 255, 255, 255);
             colorsWithoutAlpha[7] = Color.FromArgb(0, 127, 127, 127);
-            colorsWithoutAlpha[8] = Color.FromArgb(0, 005, 005, 005);
+            colorsWithoutAlpha[8] = Color.FromArgb(0, 5, 5, 5);
 
             pictureBox2bmp = new Bitmap(pictureBox2.Width, pictureBox2.Height);
             pictureBox3bmp = new Bitmap(pictureBox3.Width, pictureBox3.Height);
@@ -132,7 +132,7 @@ namespace PictureMemoSystem001
             pictureBox2.Image = pictureBox2bmp;
             pictureBox3.Image = pictureBox3bmp;
             trackBarAlpha.Value = trackBarAlpha.Maximum;
-            trackBarPensize.Value = 3;
+            trackBarPensize.Value = InitPensize;
             int index = 4;
             setPictureBox3bmp(Color.FromArgb(trackBarAlpha.Value, colorsWithoutAlpha[index].R, colorsWithoutAlpha[index].G, colorsWithoutAlpha[index].B));
             drawColor = penColor;
@@ -518,26 +518,12 @@ namespace PictureMemoSystem001
         #region show
         private void checkBoxShowLayer1_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBoxShowLayer1.Checked)
-            {
-                b_showLayer1 = true;
-            }
-            else
-            {
-                b_showLayer1 = false;
-            }
+            b_showLayer1 = checkBoxShowLayer1.Checked;
         }
 
         private void checkBoxShowLayer2_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBoxShowLayer2.Checked)
-            {
-                b_showLayer2 = true;
-            }
-            else
-            {
-                b_showLayer2 = false;
-            }
+            b_showLayer2 = checkBoxShowLayer2.Checked;
             //作業中変更の抑制
             if(B_ACTIVE){
                 Cursor cp = Cursor.Current;
@@ -552,14 +538,7 @@ namespace PictureMemoSystem001
 
         private void checkBoxShowLayer3_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBoxShowLayer3.Checked)
-            {
-                b_showLayer3 = true;
-            }
-            else
-            {
-                b_showLayer3 = false;
-            }
+            b_showLayer3 = checkBoxShowLayer3.Checked;
             //作業中変更の抑制
             if (B_ACTIVE)
             {
@@ -575,16 +554,8 @@ namespace PictureMemoSystem001
 
         private void checkBoxShowText_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBoxShowText.Checked)
-            {
-                b_showText = true;
-                textBox1.Visible = true;
-            }
-            else
-            {
-                b_showText = false;
-                textBox1.Visible = false;
-            }
+            b_showText = checkBoxShowText.Checked;
+            textBox1.Visible = checkBoxShowText.Checked;
         }
         #endregion
 
@@ -597,42 +568,15 @@ namespace PictureMemoSystem001
         private void trackBarAlpha_ValueChanged(object sender, EventArgs e)
         {
             labelAlpha.Text = trackBarAlpha.Value.ToString();
-            int colorWidth = pictureBox2bmp.Width / 9;
+            int colorWidth = pictureBox2bmp.Width / colorsWithoutAlpha.Length;
             for (int i = 0; i < pictureBox2bmp.Width; i++)
             {
                 for (int j = 0; j < pictureBox2bmp.Height; j++)
                 {
                         int index = i / colorWidth;
-                        switch (index)
+                        if (index < colorsWithoutAlpha.Length)
                         {
-                            case 0:
-                                pictureBox2bmp.SetPixel(i, j, Color.FromArgb(trackBarAlpha.Value, colorsWithoutAlpha[index].R, colorsWithoutAlpha[index].G, colorsWithoutAlpha[index].B));
-                                break;
-                            case 1:
-                                pictureBox2bmp.SetPixel(i, j, Color.FromArgb(trackBarAlpha.Value, colorsWithoutAlpha[index].R, colorsWithoutAlpha[index].G, colorsWithoutAlpha[index].B));
-                                break;
-                            case 2:
-                                pictureBox2bmp.SetPixel(i, j, Color.FromArgb(trackBarAlpha.Value, colorsWithoutAlpha[index].R, colorsWithoutAlpha[index].G, colorsWithoutAlpha[index].B));
-                                break;
-                            case 3:
-                                pictureBox2bmp.SetPixel(i, j, Color.FromArgb(trackBarAlpha.Value, colorsWithoutAlpha[index].R, colorsWithoutAlpha[index].G, colorsWithoutAlpha[index].B));
-                                break;
-                            case 4:
-                                pictureBox2bmp.SetPixel(i, j, Color.FromArgb(trackBarAlpha.Value, colorsWithoutAlpha[index].R, colorsWithoutAlpha[index].G, colorsWithoutAlpha[index].B));
-                                break;
-                            case 5:
-                                pictureBox2bmp.SetPixel(i, j, Color.FromArgb(trackBarAlpha.Value, colorsWithoutAlpha[index].R, colorsWithoutAlpha[index].G, colorsWithoutAlpha[index].B));
-                                break;
-                            case 6:
-                                pictureBox2bmp.SetPixel(i, j, Color.FromArgb(trackBarAlpha.Value, colorsWithoutAlpha[index].R, colorsWithoutAlpha[index].G, colorsWithoutAlpha[index].B));
-                                break;
-                            case 7:
-                                pictureBox2bmp.SetPixel(i, j, Color.FromArgb(trackBarAlpha.Value, colorsWithoutAlpha[index].R, colorsWithoutAlpha[index].G, colorsWithoutAlpha[index].B));
-                                break;
-                            case 8:
-                                pictureBox2bmp.SetPixel(i, j, Color.FromArgb(trackBarAlpha.Value, colorsWithoutAlpha[index].R, colorsWithoutAlpha[index].G, colorsWithoutAlpha[index].B));
-                                break;
-                            default: break;
+                            pictureBox2bmp.SetPixel(i, j, Color.FromArgb(trackBarAlpha.Value, colorsWithoutAlpha[index].R, colorsWithoutAlpha[index].G, colorsWithoutAlpha[index].B));
                         }
 
                 }
@@ -645,11 +589,8 @@ namespace PictureMemoSystem001
             {
                 Color c = pictureBox2bmp.GetPixel(e.X, e.Y);
                 radioButtonDraw.Checked = true;
-                if (radioButtonDraw.Checked)
-                {
-                    drawColor = c;
-                    setPictureBox3bmp(c);
-                }
+                drawColor = c;
+                setPictureBox3bmp(c);
             }
             catch (Exception) { }
 
@@ -719,7 +660,6 @@ namespace PictureMemoSystem001
             }
 
             string subFolder = rootFolder + Path.DirectorySeparatorChar + SubFolder;
-            string orderPath = subFolder + Path.DirectorySeparatorChar + OrderTextFileName;
             string imageFileName = listBox1.SelectedItem.ToString();
             string imagePath = rootFolder + Path.DirectorySeparatorChar + imageFileName;
             if (!File.Exists(imagePath))
@@ -731,7 +671,7 @@ namespace PictureMemoSystem001
             Cursor beforeCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
 
-            Bitmap bmp1 = new Bitmap(rootFolder + Path.DirectorySeparatorChar + imageFileName);
+            Bitmap bmp1 = new Bitmap(imagePath);
             int w = bmp1.Width;
             int h = bmp1.Height;
 
@@ -821,10 +761,7 @@ namespace PictureMemoSystem001
         private void pictureBox1_MouseDown(object sender, MouseEventArgs e)
         {
             if (!B_ACTIVE) { return; }
-            if (B_ACTIVE)
-            {
-                if (radioButtonTargetLayer2.Checked) { B_L2C = true; } else if (radioButtonTargetLayer3.Checked) { B_L3C = true; }
-            }
+            if (radioButtonTargetLayer2.Checked) { B_L2C = true; } else if (radioButtonTargetLayer3.Checked) { B_L3C = true; }
             Point point = pictureBoxPointToLayerPoint(e);
 
             start_DRAW = true;
@@ -864,8 +801,8 @@ namespace PictureMemoSystem001
         {
             Point p = new Point(e.X, e.Y);
 
-            p.X = (int)Math.Floor((double)p.X / d_zoom);
-            p.Y = (int)Math.Floor((double)p.Y / d_zoom);
+            p.X = (int)Math.Floor(p.X / d_zoom);
+            p.Y = (int)Math.Floor(p.Y / d_zoom);
 
             return p;
         }
@@ -953,8 +890,7 @@ namespace PictureMemoSystem001
 
         private Rectangle layerRectToRealRect(Rectangle rect)
         {
-            Rectangle retRect;
-            retRect = new Rectangle();
+            Rectangle retRect = new Rectangle();
             retRect.X = (int)Math.Floor(rect.X * d_zoom);
             retRect.Y = (int)Math.Floor(rect.Y * d_zoom);
             retRect.Width = (int)Math.Ceiling(rect.Width * d_zoom);
@@ -988,8 +924,6 @@ namespace PictureMemoSystem001
         }
         private Color getMixedArgbFrom2Argb(Color c1, Color c2)
         {
-            int r1 = c1.R, g1 = c1.G, b1 = c1.B, r2 = c2.R, g2 = c2.G, b2 = c2.B;
-
             Color ret;
             if (IsColorsTransparent(c1))
             {
@@ -1006,16 +940,13 @@ namespace PictureMemoSystem001
                 double[] cmyk2 = RGBtoCMYK(c2.R, c2.G, c2.B);
                 double[] mixed = MixCMYKwithAlpha(c1.A, cmyk1, c2.A, cmyk2);
                 int[] rgb = CMYKtoRGB(mixed);
-                int ret_r = rgb[0], ret_g = rgb[1], ret_b = rgb[2];
-                ret = Color.FromArgb(alpha, ret_r, ret_g, ret_b);
+                ret = Color.FromArgb(alpha, rgb[0], rgb[1], rgb[2]);
             }
             return ret;
         }
         private bool IsColorsTransparent(Color c)
         {
-            bool b = false;
-            if (transparent == c) { b = true; }
-            return b;
+            return transparent == c;
         }
         private double[] RGBtoCMYK(int red, int green, int blue)
         {
@@ -1057,8 +988,6 @@ namespace PictureMemoSystem001
             double[] ret = new double[4];
             for (int i = 0; i < 4; i++)
             {
-                double max = Math.Max(cmyk1[i], cmyk2[i]);
-                double min = Math.Min(cmyk1[i], cmyk2[i]);
                 ret[i] = (cmyk1[i] + cmyk2[i]) / 2.0;
                 if (ret[i] > 1.0) { ret[i] = 1.0; }
                 if (ret[i] < 0.0) { ret[i] = 0.0; }
@@ -1126,8 +1055,6 @@ namespace PictureMemoSystem001
 
             string imageFileName = listBox1.SelectedItem.ToString();
             Bitmap bmp1 = new Bitmap(rootFolder + Path.DirectorySeparatorChar + imageFileName);
-            int w = bmp1.Width;
-            int h = bmp1.Height;
             if (b_mode_lightMode)
             {
                 pictureBox1.BackgroundImage = new Bitmap(bmp1);
@@ -1159,9 +1086,8 @@ namespace PictureMemoSystem001
             {
                 layer1 = new LayerC((Bitmap)pictureBox1.BackgroundImage, transparent);
             }
-            int thumPicWidth = 0, thumPicHeight = 0;
-            thumPicWidth = laster.Width / stepInt * 3;
-            thumPicHeight = laster.Height / stepInt * 3;
+            int thumPicWidth = laster.Width / stepInt * 3;
+            int thumPicHeight = laster.Height / stepInt * 3;
 
             Form thumForm = new Form();
             PictureBox thumPic = new PictureBox();
@@ -1186,21 +1112,18 @@ namespace PictureMemoSystem001
             thumForm.Show();
             thumPic.Invalidate();
             thumPic.Update();
-
-            return;
         }
 
         private void thumForm_getButton_Click(object sender, EventArgs e)
         {
-            Form thumForm = (Form)(((Button)sender).Parent);
-            Control[] cs;
-            cs = thumForm.Controls.Find("thumPic", true);
-            PictureBox thumPic = (PictureBox)(cs[0]);
+            Form thumForm = (Form)((Button)sender).Parent;
+            Control[] cs = thumForm.Controls.Find("thumPic", true);
+            PictureBox thumPic = (PictureBox)cs[0];
             cs = thumForm.Controls.Find("label_step", true);
-            Label thumFormLabel_step = (Label)(cs[0]);
+            Label thumFormLabel_step = (Label)cs[0];
             int stepInt = int.Parse(thumFormLabel_step.Text);
 
-            setThumbnails((Bitmap)(thumPic.Image), stepInt);
+            setThumbnails((Bitmap)thumPic.Image, stepInt);
             thumPic.Invalidate();
             thumPic.Update();
         }
@@ -1270,7 +1193,7 @@ namespace PictureMemoSystem001
                         {
                             try
                             {
-                                thumBit.SetPixel(x, y, Color.FromArgb(layer.getDot(tx, ty).A, layer.getDot(tx, ty).R, layer.getDot(tx, ty).G, layer.getDot(tx, ty).B));
+                                thumBit.SetPixel(x, y, layer.getDot(tx, ty));
                             }
                             catch (Exception e1)
                             {
@@ -1284,7 +1207,7 @@ namespace PictureMemoSystem001
                         {
                             try
                             {
-                                thumBit.SetPixel(x, y, Color.FromArgb(layer.getDot(tx, ty).A, layer.getDot(tx, ty).R, layer.getDot(tx, ty).G, layer.getDot(tx, ty).B));
+                                thumBit.SetPixel(x, y, layer.getDot(tx, ty));
                             }
                             catch (Exception e1)
                             {
@@ -1307,7 +1230,7 @@ namespace PictureMemoSystem001
                         {
                             try
                             {
-                                thumBit.SetPixel(x, y, Color.FromArgb(layer.getDot(tx, ty).A, layer.getDot(tx, ty).R, layer.getDot(tx, ty).G, layer.getDot(tx, ty).B));
+                                thumBit.SetPixel(x, y, layer.getDot(tx, ty));
                             }
                             catch (Exception e1)
                             {
@@ -1421,21 +1344,13 @@ namespace PictureMemoSystem001
         }
         private void loadFontSetting(Control c, string fileFullPath)
         {
-            string fontInfo ="";
+            string fontInfo;
             FontConverter fc = new FontConverter();
             using (StreamReader sr = new StreamReader(fileFullPath, USE_ENCODING))
             {
                 fontInfo = sr.ReadToEnd();
             }
-            try
-            {
-                Font f2 = (Font)fc.ConvertFromString(fontInfo);
-                c.Font = f2;
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
+            c.Font = (Font)fc.ConvertFromString(fontInfo);
         }
 
 
@@ -1457,8 +1372,7 @@ namespace PictureMemoSystem001
             }
 
             String[] lines = rtb.Lines;
-            List<string> existFolder;
-            existFolder = new List<string>();
+            List<string> existFolder = new List<string>();
             foreach (String s in lines)
             {
                 if (Directory.Exists(s)) { existFolder.Add(s); }
@@ -1468,11 +1382,8 @@ namespace PictureMemoSystem001
                 return;
             }
             {
-                string[] ss;
-                ss = existFolder.ToArray();
-
-                ToolStripMenuItem[] itemArray;
-                itemArray = new ToolStripMenuItem[ss.Length];
+                string[] ss = existFolder.ToArray();
+                ToolStripMenuItem[] itemArray = new ToolStripMenuItem[ss.Length];
 
                 for(int i = 0; i < ss.Length; i++)
                 {
@@ -1490,7 +1401,7 @@ namespace PictureMemoSystem001
                 {
                     return;
                 }
-            ToolStripMenuItem tsmi = (ToolStripMenuItem)(sender);
+            ToolStripMenuItem tsmi = (ToolStripMenuItem)sender;
             rootFolder = tsmi.Text;
                 labelRootFolder.Text = rootFolder;
                 prepare();
@@ -1503,10 +1414,9 @@ namespace PictureMemoSystem001
             string fullpath = startUpPath + Path.DirectorySeparatorChar + HistoryFileName;
             if (!File.Exists(fullpath))
             {
-                string s = "";
                 using(StreamWriter sw = new StreamWriter(fullpath, false, USE_ENCODING))
                 {
-                    sw.Write(s);
+                    sw.Write(EmptyText);
                 }
             }
 
@@ -1594,15 +1504,10 @@ namespace PictureMemoSystem001
         }
         private string getNewFileName(string addString)
         {
-            string ret = "";
+            string ret = EmptyText;
 
             string oldFilename = listBox1.SelectedItem.ToString();
-            int lastptLocation;
-
-            try
-            {
-                lastptLocation = oldFilename.LastIndexOf('.');
-            }catch(Exception ex){ throw ex; }
+            int lastptLocation = oldFilename.LastIndexOf('.');
             string newFname = oldFilename.Substring(0, lastptLocation) + addString;
 
             GetNewFileNameDialog dlg = new GetNewFileNameDialog(listBox1.Font, oldFilename, newFname);
@@ -1625,14 +1530,7 @@ namespace PictureMemoSystem001
         {
             if (!File.Exists(fromFullpath)) { throw new Exception(string.Format("file not exist : {0}",fromFullpath)); }
             if (File.Exists(toFullpath)) { throw new Exception(string.Format("file allready exist : {0}", toFullpath)); }
-            try
-            {
-                File.Copy(fromFullpath, toFullpath, false);
-            }
-            catch(Exception ex)
-            {
-                throw ex;
-            }
+            File.Copy(fromFullpath, toFullpath, false);
             File.SetLastWriteTime(toFullpath, DateTime.Now);
         }
 
@@ -1714,7 +1612,7 @@ namespace PictureMemoSystem001
             radioButtonZoom100.Checked = false;
             radioButtonZoom150.Checked = false;
             radioButtonZoom200.Checked = false;
-            d_zoom = (double)trackBarZoom.Value / 100.0;
+            d_zoom = trackBarZoom.Value / 100.0;
             zoomApplyPictureboxSize();
         }
 
@@ -1722,7 +1620,7 @@ namespace PictureMemoSystem001
         {
             if (B_ACTIVE)
             {
-                double psize = (double)pensize * d_zoom;
+                double psize = pensize * d_zoom;
                 if (1.0 <= psize && psize <= 8.0)
                 {
                     pictureBox1.Cursor = n8Cursor;
@@ -1747,7 +1645,7 @@ namespace PictureMemoSystem001
         }
         private void buttonFindDaysAgo_Click(object sender, EventArgs e)
         {
-            if (rootFolder == "")
+            if (rootFolder == EmptyText)
             {
                 MessageBox.Show("select folder before use this", "error");
                 return;
