@@ -677,6 +677,7 @@ namespace PictureMemoSystem001
 
                 if (b_mode_lightMode)
                 {
+                    if (pictureBox1.BackgroundImage != null) { pictureBox1.BackgroundImage.Dispose(); }
                     pictureBox1.BackgroundImage = new Bitmap(bmp1);
                 }
                 else
@@ -736,6 +737,7 @@ namespace PictureMemoSystem001
                     textBox1.Text = EmptyText;
                 }
 
+                laster.Dispose();
                 laster = new Bitmap(w, h);
                 pictureBox1.Image = laster;
 
@@ -1051,6 +1053,7 @@ namespace PictureMemoSystem001
                 Cursor.Current = Cursors.WaitCursor;
 
             layer1 = null;
+            if (pictureBox1.BackgroundImage != null) { pictureBox1.BackgroundImage.Dispose(); }
             pictureBox1.BackgroundImage = null;
 
             string imageFileName = listBox1.SelectedItem.ToString();

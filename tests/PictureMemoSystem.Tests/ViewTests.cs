@@ -77,15 +77,25 @@ namespace PictureMemoSystem.Tests
                 Assert.Equal(Pms.PictureColors[0].ToArgb(), ((Bitmap)pictureBox1.BackgroundImage).GetPixel(15, 2).ToArgb());
                 Assert.Equal(Pms.Transparent, pms.Laster.GetPixel(15, 2));
                 Assert.False(pms.Get<CheckBox>("checkBoxShowLayer2").Enabled);
+                Image shown = pictureBox1.BackgroundImage;
 
                 pms.Click("goToNormalModeToolStripMenuItem");
                 Assert.Null(pictureBox1.BackgroundImage);
+                Assert.Throws<ArgumentException>(() => shown.Width);
                 Assert.Equal(Pms.PictureColors[0].ToArgb(), pms.Laster.GetPixel(15, 2).ToArgb());
                 Assert.Equal(Red, pms.Laster.GetPixel(15, 10));
                 Assert.True(pms.Get<CheckBox>("checkBoxShowLayer2").Enabled);
 
                 pms.Click("goToLightModeToolStripMenuItem");
                 Assert.Equal(Pms.Transparent, pms.Laster.GetPixel(15, 2));
+
+                shown = pictureBox1.BackgroundImage;
+                Bitmap composed = pms.Laster;
+                pms.Get<CheckBox>("checkBoxNotifySave").Checked = false;
+                pms.Select("b.png");
+                Assert.Equal(Pms.PictureColors[1].ToArgb(), ((Bitmap)pictureBox1.BackgroundImage).GetPixel(15, 2).ToArgb());
+                Assert.Throws<ArgumentException>(() => shown.Width);
+                Assert.Throws<ArgumentException>(() => composed.Width);
             }
         }
 
