@@ -1564,6 +1564,7 @@ namespace PictureMemoSystem001
         {
             FormTextObserver fto = new FormTextObserver(textBox1.Font, textBox1.Text);
             this.TextboxTextChangedEvent += new TextboxTextChangedEventDelegate(fto.formPMS_TextboxTextChanged);
+            fto.FormClosed += (closedSender, closedArgs) => this.TextboxTextChangedEvent -= new TextboxTextChangedEventDelegate(fto.formPMS_TextboxTextChanged);
             fto.Show();
         }
 

@@ -27,6 +27,7 @@ namespace PictureMemoSystem.Tests
 
                 Pms.Opened<FormTextObserver>().Close();
                 textBox1.Text = "third";
+                Assert.Equal("first\r\nsecond", observed.Text);
             }
         }
 
