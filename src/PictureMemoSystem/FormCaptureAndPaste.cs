@@ -40,6 +40,7 @@ namespace PictureMemoSystem001
             }
             this.Show();
 
+            if (captured != null) { captured.Dispose(); }
             captured = bmp;
             pictureBox1.Image = captured;
         }

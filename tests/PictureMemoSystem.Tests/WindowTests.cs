@@ -142,6 +142,11 @@ namespace PictureMemoSystem.Tests
                 fcap.Location = pms.Get<PictureBox>("pictureBox1").PointToScreen(Point.Empty) - (Size)offset + new Size(0, 20);
                 Pms.Find<Button>(fcap, "buttonPaste").PerformClick();
                 Assert.Equal(Color.FromArgb(255, 255, 0, 0), pms.Layer(2).getDot(20, 20));
+
+                Image first = box.Image;
+                Pms.Find<Button>(fcap, "buttonCapture").PerformClick();
+                Assert.NotSame(first, box.Image);
+                Assert.Throws<ArgumentException>(() => first.Width);
             }
         }
     }
